@@ -71,6 +71,7 @@ test)
     start
     trap stop EXIT
     dotnet test tests/SmsSettings.Tests -v q -nologo
+    node --test tests/script.test.js
     ;;
 *) echo "usage: $0 build|start|stop|test" >&2; exit 2 ;;
 esac

@@ -13,7 +13,13 @@
             var strarray = str.split(',');
             var validcount = 0;
             var invalidcount = 0;
-            if ($('#<%=txtmobilno.ClientID %>').val() == "") { $('.errorsms').html(""); }
+            for (var i = 0; i < strarray.length; i++) {
+                var num = $.trim(strarray[i]);
+                if (/^\d{10}$/.test(num)) { validMobNum[validcount++] = num; }
+                else if (num != "") { invalidmobnum[invalidcount++] = num; }
+            }
+            $('#<%=txtmobilno.ClientID %>').val(validMobNum.join(','));
+            $('.errorsms').html(invalidcount > 0 ? "Invalid Mobile No(s): " + invalidmobnum.join(', ') : "");
         }
         function emailfocusout() {
             var stremailid = $('#<%=txtsendmail.ClientID %>').val();
@@ -22,13 +28,21 @@
             var stremailarray = stremailid.split(',');
             var validemailcount = 0;
             var invalidemailcount = 0;
-            if ($('#<%=txtsendmail.ClientID %>').val() == "") { $('.errorsms').html(""); }
+            for (var i = 0; i < stremailarray.length; i++) {
+                var mail = $.trim(stremailarray[i]);
+                if (/^[^\s@,]+@[^\s@,]+\.[^\s@,]+$/.test(mail)) { validemailid[validemailcount++] = mail; }
+                else if (mail != "") { invalidemailid[invalidemailcount++] = mail; }
+            }
+            $('#<%=txtsendmail.ClientID %>').val(validemailid.join(','));
+            $('.errormail').html(invalidemailcount > 0 ? "Invalid Email ID(s): " + invalidemailid.join(', ') : "");
         }
-        $('#<%=txtmobilno.ClientID %>').focusin(smsfocusin);
-        $('#<%=txtsendmail.ClientID %>').focusin(emailfocusin);
-        $('#<%=txtmobilno.ClientID %>').focusout(smsfocusout);
-        $('#<%=txtsendmail.ClientID %>').focusout(emailfocusout);
-        $('#<%=txtmobilno.ClientID %>').bind("cut copy paste", function (e) {
+        function smsfocusin() { $('.errorsms').html(""); }
+        function emailfocusin() { $('.errormail').html(""); }
+        $(document).on('focusin', '#<%=txtmobilno.ClientID %>', smsfocusin);
+        $(document).on('focusin', '#<%=txtsendmail.ClientID %>', emailfocusin);
+        $(document).on('focusout', '#<%=txtmobilno.ClientID %>', mobilefocusout);
+        $(document).on('focusout', '#<%=txtsendmail.ClientID %>', emailfocusout);
+        $(document).on("cut copy paste", '#<%=txtmobilno.ClientID %>', function (e) {
             e.preventDefault();
         }); 
 
