@@ -14,6 +14,9 @@ public partial class SMS_ManagerSettings : System.Web.UI.Page
 
     protected void Page_Load(object sender, EventArgs e)
     {
+        // Mono asks the browser to refresh nested panels that it does not hold yet unless they are conditional.
+        foreach (UpdatePanel panel in new UpdatePanel[] { upddevname, updhosname, updstftyp, updstfcat })
+            panel.UpdateMode = UpdatePanelUpdateMode.Conditional;
         if (!IsPostBack)
         {
             bindcollege();

@@ -12,14 +12,34 @@ async function leave(page, box, text) {
     await page.focus(id('ddlhr'));
 }
 
-test('leaving the mobile and email boxes keeps the valid entries and names the invalid ones', async () => {
+async function open() {
     const browser = await chromium.launch({
         executablePath: '/usr/bin/chromium',
         args: ['--no-sandbox', '--disable-gpu', '--disable-background-networking', '--disable-component-update', '--disable-sync', '--no-first-run'],
     });
+    const page = await browser.newPage();
+    await page.goto('http://127.0.0.1:8088/SMS_ManagerSettings.aspx');
+    return { browser, page };
+}
+
+test('a type change shows the check-box lists of its nested update panels', async () => {
+    const { browser, page } = await open();
     try {
-        const page = await browser.newPage();
-        await page.goto('http://127.0.0.1:8088/SMS_ManagerSettings.aspx');
+        const errors = [];
+        page.on('pageerror', (e) => errors.push(e.message));
+        await page.selectOption(id('ddltype'), '6');
+        await page.waitForSelector(id('txthosname'));
+        await page.selectOption(id('ddltype'), '8');
+        await page.waitForSelector(id('txtdevname'));
+        assert.deepStrictEqual(errors, []);
+    } finally {
+        await browser.close();
+    }
+});
+
+test('leaving the mobile and email boxes keeps the valid entries and names the invalid ones', async () => {
+    const { browser, page } = await open();
+    try {
         await leave(page, 'txtmobilno', '9876543210,12345');
         assert.strictEqual(await page.inputValue(id('txtmobilno')), '9876543210');
         assert.match(await page.textContent('.errorsms'), /12345/);
