@@ -100,6 +100,12 @@ public class Browser
         return Send("");
     }
 
+    public async Task TickAndPost(string id)
+    {
+        Tick(id);
+        await Post(id);
+    }
+
     public async Task Choose(string list, string value)
     {
         Set(list, value);

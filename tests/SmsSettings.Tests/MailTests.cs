@@ -5,8 +5,7 @@ public class MailTests
     static async Task<Browser> Mail()
     {
         var b = await Browser.Open();
-        b.Tick("rdb_Mail");
-        await b.Post("rdb_Mail");
+        await b.TickAndPost("rdb_Mail");
         Assert.True(b.Shown("ddltype1") && !b.Shown("ddltype") && b.Shown("tblemail") && !b.Shown("tblMobileno"));
         Assert.True(b.Enabled("chkhigheroff") && !b.Enabled("chkstudent") && !b.Enabled("chkhod"));
         return b;
@@ -17,8 +16,7 @@ public class MailTests
     {
         var b = await Mail();
         Assert.True(b.Shown("ddlsession"));
-        b.Tick("chkhigheroff");
-        await b.Post("chkhigheroff");
+        await b.TickAndPost("chkhigheroff");
         Assert.True(b.Enabled("txtsendmail"));
         b.Set("txtsendmail", "office@college.edu,hr@college.edu");
         b.Set("ddlsession", "1");
@@ -29,8 +27,7 @@ public class MailTests
 
         await b.Choose("ddltype1", "2");
         Assert.False(b.Shown("ddlsession") || b.Checked("chkhigheroff"));
-        b.Tick("chkhigheroff");
-        await b.Post("chkhigheroff");
+        await b.TickAndPost("chkhigheroff");
         b.Set("txtsendmail", "stores@college.edu");
         await b.Click("btnsave");
         Assert.Equal("Saved successfully", b.Alert);
@@ -41,8 +38,7 @@ public class MailTests
         await b.Choose("ddltype1", "2");
         Assert.Equal("stores@college.edu", b.Value("txtsendmail"));
 
-        b.Tick("rdb_Sms");
-        await b.Post("rdb_Sms");
+        await b.TickAndPost("rdb_Sms");
         Assert.True(b.Shown("ddltype") && !b.Shown("ddltype1") && b.Shown("tblMobileno") && !b.Checked("chkhigheroff"));
     }
 
@@ -52,8 +48,7 @@ public class MailTests
         var b = await Mail();
         await b.Click("btnsave");
         Assert.Equal("Please select Higher Officials", b.Alert);
-        b.Tick("chkhigheroff");
-        await b.Post("chkhigheroff");
+        await b.TickAndPost("chkhigheroff");
         await b.Click("btnsave");
         Assert.Equal("Please enter the Higher Officials email ids", b.Alert);
     }

@@ -5,8 +5,7 @@ public class PageTests
     static async Task<Browser> BirthdayWishes(string mobiles)
     {
         var b = await Browser.Open();
-        b.Tick("chkhigheroff");
-        await b.Post("chkhigheroff");
+        await b.TickAndPost("chkhigheroff");
         b.Set("txtmobilno", mobiles);
         await b.Click("btnsave");
         Assert.Equal("Saved successfully", b.Alert);
@@ -31,14 +30,11 @@ public class PageTests
     public async Task BirthdayWishesAreSavedAndShownAgain()
     {
         var b = await Browser.Open();
-        b.Tick("chkstudent");
-        await b.Post("chkstudent");
+        await b.TickAndPost("chkstudent");
         b.Tick("chkfatwish");
-        b.Tick("chkhod");
-        await b.Post("chkhod");
+        await b.TickAndPost("chkhod");
         b.Tick("chkstafcount");
-        b.Tick("chkhigheroff");
-        await b.Post("chkhigheroff");
+        await b.TickAndPost("chkhigheroff");
         b.Set("txtmobilno", "9876543210,9123456780");
         b.Set("ddlhr", "7");
         b.Set("ddlmin", "30");
@@ -60,21 +56,18 @@ public class PageTests
     public async Task BirthdayWishRulesRefuseTheSave()
     {
         var b = await Browser.Open();
-        b.Tick("chkhigheroff");
-        await b.Post("chkhigheroff");
+        await b.TickAndPost("chkhigheroff");
         await b.Click("btnsave");
         Assert.Equal("Please enter the Higher Officials mobile numbers", b.Alert);
         await b.Click("btnerrclose");
         Assert.False(b.Shown("alertpopwindow"));
 
         b.Set("txtmobilno", "9876543210");
-        b.Tick("chkstudent");
-        await b.Post("chkstudent");
+        await b.TickAndPost("chkstudent");
         await b.Click("btnsave");
         Assert.Equal("Please select the student, father or mother mobile for the student wish", b.Alert);
         b.Tick("chkstudent", false);
-        b.Tick("chkhod");
-        await b.Post("chkhod");
+        await b.TickAndPost("chkhod");
         await b.Click("btnsave");
         Assert.Equal("Please select the student or staff wish for the HOD", b.Alert);
 
@@ -90,8 +83,7 @@ public class PageTests
         var b = await BirthdayWishes("9876543210");
         await b.Choose("ddlcollege", "14");
         Assert.False(b.Checked("chkhigheroff"));
-        b.Tick("chkhigheroff");
-        await b.Post("chkhigheroff");
+        await b.TickAndPost("chkhigheroff");
         b.Set("txtmobilno", "9123456780");
         await b.Click("btnsave");
         await b.Choose("ddlcollege", "13");

@@ -9,12 +9,6 @@ public class SmsTypeTests
         return b;
     }
 
-    static async Task Tick(Browser b, string id)
-    {
-        b.Tick(id);
-        await b.Post(id);
-    }
-
     static async Task SaveAndReload(Browser b, string type)
     {
         await b.Click("btnsave");
@@ -61,7 +55,7 @@ public class SmsTypeTests
     public async Task HostelAttendanceKeepsTheSessionAndHostels()
     {
         var b = await Type("6");
-        await Tick(b, "cbhosname");
+        await b.TickAndPost("cbhosname");
         Assert.Equal("Hostels (2)", b.Value("txthosname"));
         b.Tick("cblhosname_0", false);
         await b.Post("cblhosname_1");
@@ -150,16 +144,16 @@ public class SmsTypeTests
     {
         var b = await Type("3");
         Assert.False(b.Shown("fldwithlev"));
-        await Tick(b, "chkhigheroff");
+        await b.TickAndPost("chkhigheroff");
         b.Set("txtmobilno", "9876543210");
         b.Tick("chkwithlev");
-        await Tick(b, "chkgrpby");
+        await b.TickAndPost("chkgrpby");
         Assert.True(b.Checked("rdb_stftype") && !b.Shown("updstftyp"));
-        await Tick(b, "chksellst");
+        await b.TickAndPost("chksellst");
         b.Tick("cblstftype_0");
-        await Tick(b, "cblstftype_1");
+        await b.TickAndPost("cblstftype_1");
         Assert.Equal("Staff Types (2)", b.Value("txtstftype"));
-        await Tick(b, "cblstftype_2");
+        await b.TickAndPost("cblstftype_2");
         Assert.True(b.Checked("cbstftype"));
         b.Tick("cblstftype_2", false);
         await b.Post("cblstftype_2");
@@ -173,14 +167,14 @@ public class SmsTypeTests
     public async Task StaffAttendanceGroupsByCategoryAndNeedsAListItem()
     {
         var b = await Type("3");
-        await Tick(b, "chkhigheroff");
+        await b.TickAndPost("chkhigheroff");
         b.Set("txtmobilno", "9876543210");
-        await Tick(b, "chkgrpby");
-        await Tick(b, "chksellst");
-        await Tick(b, "rdb_stfcat");
+        await b.TickAndPost("chkgrpby");
+        await b.TickAndPost("chksellst");
+        await b.TickAndPost("rdb_stfcat");
         Assert.True(b.Shown("updstfcat") && !b.Shown("updstftyp"));
         await Refused(b, "Please select one item of the list at least");
-        await Tick(b, "cbstfcat");
+        await b.TickAndPost("cbstfcat");
         Assert.Equal("Staff Categories (3)", b.Value("txtstfcat"));
         await SaveAndReload(b, "3");
         Assert.True(b.Checked("rdb_stfcat") && b.Checked("cbstfcat") && b.Checked("cblstfcat_2") && !b.Shown("updstftyp"));
@@ -195,13 +189,13 @@ public class SmsTypeTests
         var b = await Type("8");
         Assert.False(b.Shown("fldstftypcat") || b.Shown("tblaltrow1"));
         b.Tick("cbldevname_0");
-        await Tick(b, "cbldevname_1");
+        await b.TickAndPost("cbldevname_1");
         Assert.Equal("Devices (2)", b.Value("txtdevname"));
         b.Set("txtfrmdt", Past);
         b.Set("txttodt", Yesterday);
         b.Tick("chkmorabs");
         b.Tick("chkeveabs");
-        await Tick(b, "chkstaff");
+        await b.TickAndPost("chkstaff");
         Assert.True(b.Shown("ddlstftypedown") && !b.Shown("ddlstfcatdown"));
         await b.Choose("ddlstftypcat", "1");
         b.Set("ddlstfcatdown", "ASST");
@@ -234,7 +228,7 @@ public class SmsTypeTests
     {
         var b = await Type("8");
         await Refused(b, "Please select the device name");
-        await Tick(b, "cbdevname");
+        await b.TickAndPost("cbdevname");
         b.Set("txtfrmdt", Yesterday);
         b.Set("txttodt", Past);
         await Refused(b, "From date must not be after to date");
