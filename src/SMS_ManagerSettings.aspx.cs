@@ -30,7 +30,7 @@ public partial class SMS_ManagerSettings : System.Web.UI.Page
         }
     }
 
-    DataTable select(string sql, params object[] values)
+    DataTable query(string sql, params object[] values)
     {
         using (MySqlConnection con = new MySqlConnection(ConfigurationManager.ConnectionStrings["erp"].ConnectionString))
         using (MySqlCommand cmd = new MySqlCommand(sql, con))
@@ -46,7 +46,7 @@ public partial class SMS_ManagerSettings : System.Web.UI.Page
     void bind(ListControl list, string sql, string first)
     {
         list.Items.Clear();
-        foreach (DataRow r in select(sql, ddlcollege.SelectedValue).Rows)
+        foreach (DataRow r in query(sql, ddlcollege.SelectedValue).Rows)
             list.Items.Add(new ListItem(r[1].ToString(), r[0].ToString()));
         if (first != null)
             list.Items.Insert(0, first);
@@ -245,7 +245,7 @@ public partial class SMS_ManagerSettings : System.Web.UI.Page
 
     void loadsettings()
     {
-        DataTable dt = select("select * from sms_settings where college_code=@p0 and mode=@p1 and type=@p2", ddlcollege.SelectedValue, mode(), type());
+        DataTable dt = query("select * from sms_settings where college_code=@p0 and mode=@p1 and type=@p2", ddlcollege.SelectedValue, mode(), type());
         if (dt.Rows.Count == 0)
             return;
         DataRow r = dt.Rows[0];
@@ -316,7 +316,7 @@ public partial class SMS_ManagerSettings : System.Web.UI.Page
         v["days_before_remind"] = tblrow5.Visible ? (object)number(txtdaysRemind) : null;
         v["day_once"] = tbldays.Visible ? (object)number(txtdays) : null;
         List<string> cols = v.Keys.ToList();
-        select("insert into sms_settings (" + string.Join(",", cols) + ") values (" + string.Join(",", cols.Select((c, i) => "@p" + i))
+        query("insert into sms_settings (" + string.Join(",", cols) + ") values (" + string.Join(",", cols.Select((c, i) => "@p" + i))
             + ") on duplicate key update " + string.Join(",", cols.Select(c => c + "=values(" + c + ")")), v.Values.ToArray());
     }
 
